@@ -29,8 +29,10 @@ namespace Com.Google.Mlkit.Vision.Barcode {
 	}
 
 	[Register ("com/google/mlkit/vision/barcode/BarcodeScannerOptions")]
-	sealed class BarcodeScannerOptions (int formats, IExecutor? executor, bool allPotentialBarcodes) {
+	sealed class BarcodeScannerOptions (int formats, ZoomSuggestionOptions? zoomSuggestionOptions, IExecutor? executor, bool allPotentialBarcodes) {
 		public int Zza () => formats;
+
+		public ZoomSuggestionOptions? Zzb () => zoomSuggestionOptions;
 
 		public IExecutor? Zzc () => executor;
 
@@ -41,6 +43,7 @@ namespace Com.Google.Mlkit.Vision.Barcode {
 			int formats;
 			bool allPotentialBarcodes;
 			IExecutor? executor;
+			ZoomSuggestionOptions? zoomSuggestionOptions;
 
 			public Builder SetBarcodeFormats (int format, int[] moreFormats)
 			{
@@ -60,7 +63,33 @@ namespace Com.Google.Mlkit.Vision.Barcode {
 				return this;
 			}
 
-			public BarcodeScannerOptions Build () => new (formats, executor, allPotentialBarcodes);
+			public Builder SetZoomSuggestionOptions (ZoomSuggestionOptions zoomSuggestionOptions)
+			{
+				this.zoomSuggestionOptions = zoomSuggestionOptions;
+				return this;
+			}
+
+			public BarcodeScannerOptions Build () => new (formats, zoomSuggestionOptions, executor, allPotentialBarcodes);
+		}
+	}
+
+	[Register ("com/google/mlkit/vision/barcode/ZoomSuggestionOptions")]
+	sealed class ZoomSuggestionOptions (Java.Lang.Object zoomCallback, float maxSupportedZoomRatio) {
+		public float Zza () => maxSupportedZoomRatio;
+
+		public Java.Lang.Object Zzb () => zoomCallback;
+
+		[Register ("com/google/mlkit/vision/barcode/ZoomSuggestionOptions$Builder")]
+		public sealed class Builder (Java.Lang.Object zoomCallback) {
+			float maxSupportedZoomRatio = 1;
+
+			public Builder SetMaxSupportedZoomRatio (float ratio)
+			{
+				maxSupportedZoomRatio = ratio;
+				return this;
+			}
+
+			public ZoomSuggestionOptions Build () => new (zoomCallback, maxSupportedZoomRatio);
 		}
 	}
 
@@ -104,7 +133,7 @@ namespace Com.Google.Mlkit.Vision.Barcode {
 					if (closed)
 						throw new InvalidOperationException ("This detector is already closed!");
 					task.Source.SetResult (new JavaList (Scan (image)));
-				} catch (System.Exception e) {
+				} catch (Exception e) {
 					task.Source.SetException (e);
 				}
 			}
@@ -126,7 +155,24 @@ namespace Com.Google.Mlkit.Vision.Barcode {
 			// All potential barcodes: a QR code that is located but does not decode comes back without its value.
 			if (options.Zzd () && wanted.Any (f => f.MlKit == FormatQrCode) && barcodes.All (b => b.Format != FormatQrCode) && new Detector (bitmap.BlackMatrix).detect () != null)
 				barcodes.Add (new (FormatQrCode, null));
+			// Zoom suggestion: a barcode narrower than half the image asks for the zoom that makes it half as wide.
+			if (options.Zzb () is { } zoom && results.Length > 0) {
+				var span = results.Max (r => r.ResultPoints.Max (p => p.X) - r.ResultPoints.Min (p => p.X));
+				if (span < width / 2f)
+					SetZoom (zoom.Zzb (), Math.Min (width / 2f / span, zoom.Zza ()));
+			}
 			return barcodes;
+		}
+
+		// ML Kit calls the caller's callback through JNI.
+		static unsafe void SetZoom (Java.Lang.Object zoomCallback, float zoomRatio)
+		{
+			var callback = JNIEnv.ToLocalJniHandle (zoomCallback);
+			var callbackClass = JNIEnv.GetObjectClass (callback);
+			var ratio = new JValue (zoomRatio);
+			JNIEnv.CallBooleanMethod (callback, JNIEnv.GetMethodID (callbackClass, "setZoom", "(F)Z"), &ratio);
+			JNIEnv.DeleteLocalRef (callbackClass);
+			JNIEnv.DeleteLocalRef (callback);
 		}
 
 		// The luminance turned clockwise by the rotation, which makes the image upright.

@@ -23,20 +23,31 @@ public class ScannerTests {
 		public void Execute (Java.Lang.IRunnable command) => Commands.Add (command);
 	}
 
-	// A white picture with a QR code and a Code 128 barcode, drawn by ZXing's writer, as ARGB colours.
-	static int[] Picture (Func<int, int, bool>? damage = null)
-	{
-		var colors = Enumerable.Repeat (-1, Width * Height).ToArray ();
-		void Draw (BarcodeFormat format, string text, int left, int top, int width, int height)
+	sealed class ZoomCallback : Java.Lang.Object, ZoomSuggestionOptions.IZoomCallback {
+		public readonly List<float> Ratios = [];
+
+		public bool SetZoom (float p0)
 		{
-			var matrix = new BarcodeWriterGeneric { Format = format, Options = { Width = width, Height = height, Margin = 0 } }.Encode (text);
+			Ratios.Add (p0);
+			return true;
+		}
+	}
+
+	// A white picture with a QR code (damage inverts some of its pixels) and a Code 128 barcode, drawn by ZXing's
+	// writer, as ARGB colours.
+	static int[] Picture (int width = Width, int qrSize = 150, bool code128 = true, Func<int, int, bool>? damage = null)
+	{
+		var colors = Enumerable.Repeat (-1, width * Height).ToArray ();
+		void Draw (BarcodeFormat format, string text, int left, int top, int codeWidth, int codeHeight)
+		{
+			var matrix = new BarcodeWriterGeneric { Format = format, Options = { Width = codeWidth, Height = codeHeight, Margin = 0 } }.Encode (text);
 			for (int y = 0; y < matrix.Height; y++)
 				for (int x = 0; x < matrix.Width; x++)
 					if (matrix [x, y] != (damage?.Invoke (x, y) ?? false))
-						colors [(top + y) * Width + left + x] = unchecked ((int) 0xFF000000);
+						colors [(top + y) * width + left + x] = unchecked ((int) 0xFF000000);
 		}
-		Draw (BarcodeFormat.QR_CODE, "QR-TEST", 20, 25, 150, 150);
-		if (damage == null)
+		Draw (BarcodeFormat.QR_CODE, "QR-TEST", 10, (Height - qrSize) / 2, qrSize, qrSize);
+		if (code128)
 			Draw (BarcodeFormat.CODE_128, "CODE128-TEST", 190, 50, 190, 100);
 		return colors;
 	}
@@ -97,7 +108,7 @@ public class ScannerTests {
 	public async Task AllPotentialBarcodesReturnsAQrCodeThatDoesNotDecode ()
 	{
 		// The data area is inverted; the three finder patterns stand.
-		var image = InputImage.FromBitmap (Bitmap (Picture ((x, y) => x is >= 54 and < 138 && y is >= 54 and < 138)), 0);
+		var image = InputImage.FromBitmap (Bitmap (Picture (code128: false, damage: (x, y) => x is >= 54 and < 138 && y is >= 54 and < 138)), 0);
 		Assert.Equal (["256:"], await Read (BarcodeScanning.GetClient (Formats (Barcode.FormatQrCode).EnableAllPotentialBarcodes ()!.Build ()).Process (image)));
 		Assert.Empty (await Read (BarcodeScanning.GetClient (Formats (Barcode.FormatQrCode).Build ()).Process (image)));
 	}
@@ -123,5 +134,22 @@ public class ScannerTests {
 		scanner.Close ();
 		var error = await Assert.ThrowsAsync<InvalidOperationException> (() => Read (scanner.Process (InputImage.FromBitmap (Bitmap (Picture ()), 0))));
 		Assert.Contains ("closed", error.Message);
+	}
+
+	[Fact]
+	public async Task ScannerSuggestsZoomForASmallCode ()
+	{
+		var callback = new ZoomCallback ();
+		var options = new BarcodeScannerOptions.Builder ().SetZoomSuggestionOptions (new ZoomSuggestionOptions.Builder (callback).SetMaxSupportedZoomRatio (4f).Build ())!.Build ()!;
+		Assert.Equal (4f, options.Zzb ().Zza ());
+		Assert.Same (callback, options.Zzb ().Zzb ());
+		var scanner = BarcodeScanning.GetClient (options);
+
+		Assert.Equal (["256:QR-TEST"], await Read (scanner.Process (InputImage.FromBitmap (Bitmap (Picture (qrSize: 80, code128: false)), 0))));
+		Assert.InRange (Assert.Single (callback.Ratios), 1.01f, 4f);
+
+		callback.Ratios.Clear ();
+		Assert.Equal (["256:QR-TEST"], await Read (scanner.Process (InputImage.FromBitmap (Bitmap (Picture (Height, 190, false), Height), 0))));
+		Assert.Empty (callback.Ratios);
 	}
 }

@@ -360,6 +360,66 @@ namespace Xamarin.Google.MLKit.Vision.BarCode {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
+
+		[global::Android.Runtime.Register ("com/google/mlkit/vision/barcode/ZoomSuggestionOptions$Builder", DoNotGenerateAcw=true)]
+		public partial class Builder : global::Java.Lang.Object {
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/google/mlkit/vision/barcode/ZoomSuggestionOptions$Builder", typeof (Builder));
+
+			internal static IntPtr class_ref {
+				get {
+					return _members.JniPeerType.PeerReference.Handle;
+				}
+			}
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			protected Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
+
+			[global::Android.Runtime.Register (".ctor", "(Lcom/google/mlkit/vision/barcode/ZoomSuggestionOptions$ZoomCallback;)V", "")]
+			public unsafe Builder (global::Xamarin.Google.MLKit.Vision.BarCode.ZoomSuggestionOptions.IZoomCallback zoomCallback) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+
+				const string __id = "(Lcom/google/mlkit/vision/barcode/ZoomSuggestionOptions$ZoomCallback;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((zoomCallback == null) ? IntPtr.Zero : ((global::Java.Lang.Object) zoomCallback).Handle);
+					var __jobj = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
+					SetHandle (__jobj.Handle, JniHandleOwnership.TransferLocalRef);
+					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (zoomCallback);
+				}
+			}
+
+			[global::Android.Runtime.Register ("setMaxSupportedZoomRatio", "(F)Lcom/google/mlkit/vision/barcode/ZoomSuggestionOptions$Builder;", "")]
+			public unsafe global::Xamarin.Google.MLKit.Vision.BarCode.ZoomSuggestionOptions.Builder SetMaxSupportedZoomRatio (float p0)
+			{
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (p0);
+				return global::Java.Lang.Object.GetObject<global::Xamarin.Google.MLKit.Vision.BarCode.ZoomSuggestionOptions.Builder> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("setMaxSupportedZoomRatio.(F)Lcom/google/mlkit/vision/barcode/ZoomSuggestionOptions$Builder;", this, __args).Handle, JniHandleOwnership.TransferLocalRef)!;
+			}
+
+			[global::Android.Runtime.Register ("build", "()Lcom/google/mlkit/vision/barcode/ZoomSuggestionOptions;", "")]
+			public unsafe global::Xamarin.Google.MLKit.Vision.BarCode.ZoomSuggestionOptions Build ()
+			{
+				return global::Java.Lang.Object.GetObject<global::Xamarin.Google.MLKit.Vision.BarCode.ZoomSuggestionOptions> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("build.()Lcom/google/mlkit/vision/barcode/ZoomSuggestionOptions;", this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
+			}
+		}
+
 		[global::Android.Runtime.Register ("com/google/mlkit/vision/barcode/ZoomSuggestionOptions$ZoomCallback", "", "Xamarin.Google.MLKit.Vision.BarCode.ZoomSuggestionOptions/IZoomCallbackInvoker")]
 		public partial interface IZoomCallback : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 			[global::Android.Runtime.Register ("setZoom", "(F)Z", "GetSetZoom_FHandler:Xamarin.Google.MLKit.Vision.BarCode.ZoomSuggestionOptions/IZoomCallbackInvoker, Xamarin.GooglePlayServices.MLKit.BarcodeScanning")]
