@@ -293,7 +293,7 @@ namespace Java.Lang {
 				if (java is T self)
 					return self;
 				var type = typeof (T).IsInterface ? typeof (T).Assembly.GetType (typeof (T).GetCustomAttribute<RegisterAttribute> ()!.Connector!.Replace ('/', '+'), true)! : typeof (T);
-				return (T) Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [handle, JniHandleOwnership.DoNotTransfer], null)!;
+				return (T) Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions, null, [handle, JniHandleOwnership.DoNotTransfer], null)!;
 			} finally {
 				if (transfer == JniHandleOwnership.TransferLocalRef)
 					JNIEnv.DeleteLocalRef (handle);

@@ -137,6 +137,13 @@ public class ScannerTests {
 	}
 
 	[Fact]
+	public void AnObjectOfAnotherClassIsNoScanner ()
+	{
+		var error = Assert.Throws<InvalidCastException> (() => Java.Lang.Object.GetObject<IBarcodeScanner> (new Matrix ().Handle, JniHandleOwnership.DoNotTransfer));
+		Assert.Contains ("com.google.mlkit.vision.barcode.BarcodeScanner", error.Message);
+	}
+
+	[Fact]
 	public async Task ScannerSuggestsZoomForASmallCode ()
 	{
 		var callback = new ZoomCallback ();
