@@ -25,7 +25,7 @@ public class BarcodeScannerOptions : Java.Lang.Object {
 		get { return _members.ManagedPeerType; }
 	}
 
-	protected BarcodeScannerOptions (nint s, JniHandleOwnership t) : base (s, t) {}
+	protected BarcodeScannerOptions (nint javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 	[Register ("zza", "()I", "")]
 	public unsafe int Zza ()
@@ -76,7 +76,7 @@ public class BarcodeScannerOptions : Java.Lang.Object {
 			get { return _members.ManagedPeerType; }
 		}
 
-		protected Builder (nint s, JniHandleOwnership t) : base (s, t) {}
+		protected Builder (nint javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "()V", "")]
 		public unsafe Builder () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)

@@ -25,7 +25,7 @@ public class BarcodeScanning : Java.Lang.Object {
 		get { return _members.ManagedPeerType; }
 	}
 
-	protected BarcodeScanning (nint s, JniHandleOwnership t) : base (s, t) {}
+	protected BarcodeScanning (nint javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 	public static unsafe global::Xamarin.Google.MLKit.Vision.BarCode.IBarcodeScanner Client {
 		[Register ("getClient", "()Lcom/google/mlkit/vision/barcode/BarcodeScanner;", "")]
