@@ -65,13 +65,13 @@ public class ScannerTests {
 	public void BuilderConfiguresTheOptions ()
 	{
 		var executor = new Executor ();
-		var options = Formats (256, 32).EnableAllPotentialBarcodes ()!.SetExecutor (executor)!.Build ()!;
-		Assert.Equal (288, options.Zza ());
+		var options = Formats (Barcode.FormatQrCode, Barcode.FormatEan13).EnableAllPotentialBarcodes ()!.SetExecutor (executor)!.Build ()!;
+		Assert.Equal (Barcode.FormatQrCode | Barcode.FormatEan13, options.Zza ());
 		Assert.True (options.Zzd ());
 		Assert.Same (executor, options.Zzc ());
 
 		var defaults = new BarcodeScannerOptions.Builder ().Build ()!;
-		Assert.Equal (0, defaults.Zza ());
+		Assert.Equal (Barcode.FormatAllFormats, defaults.Zza ());
 		Assert.False (defaults.Zzd ());
 		Assert.Null (defaults.Zzc ());
 	}
